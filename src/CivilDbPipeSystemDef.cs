@@ -14,6 +14,8 @@ namespace Welvivio.Pipe.DatabaseServices
     [Wrapper("CCivilDbPipeSystemDef")]
     public class CivilDbPipeSystemDef : CivilDbSystemDef
     {
+        public CivilDbPipeSystemDef(System.IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {}
+
         #region BlockType 枚举
         public enum BlockType
         {

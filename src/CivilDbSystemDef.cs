@@ -10,6 +10,8 @@ namespace Welvivio.Pipe.DatabaseServices
     [Wrapper("CCivilDbSystemDef")]
     public class CivilDbSystemDef : Welvivio.AutoCAD.DatabaseServices.DbDictRecord
     {
+        public CivilDbSystemDef(System.IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {}
+
         #region 属性
         public unsafe int NumOfLayerKey
         {
