@@ -55,9 +55,9 @@ namespace Welvivio.Pipe.DatabaseServices
 
         public unsafe Welvivio.AutoCAD.DatabaseServices.LayerKeyDefinition GetLayerKeyAt(int index)
         {
-            // An index at or past the current native count throws before the native engine is
-            // asked for the key.
-            if (index >= Module1.axo(GetImpObj())) throw new IndexOutOfRangeException();
+            // A negative index or one at or past the current native count throws before the native
+            // engine is asked for the key.
+            if (index < 0 || index >= Module1.axo(GetImpObj())) throw new IndexOutOfRangeException();
             unsafe
             {
                 var p = GetImpObj();
@@ -72,9 +72,9 @@ namespace Welvivio.Pipe.DatabaseServices
         }
         public unsafe void DeleteLayerKeyAt(int index)
         {
-            // An index at or past the current count throws here, so the native delete sees only
-            // indices below the count.
-            if (index >= Module1.axo(GetImpObj())) throw new IndexOutOfRangeException();
+            // A negative index or one at or past the current count throws here, so the native delete
+            // sees only indices within the list.
+            if (index < 0 || index >= Module1.axo(GetImpObj())) throw new IndexOutOfRangeException();
             unsafe
             {
                 var p = GetImpObj();

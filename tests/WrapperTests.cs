@@ -97,7 +97,8 @@ public class WrapperTests
         system.AddLayerKey(key);
         Assert.Throws<IndexOutOfRangeException>(() => system.GetLayerKeyAt(1));
         Assert.Throws<IndexOutOfRangeException>(() => system.DeleteLayerKeyAt(1));
-        Assert.Null(system.GetLayerKeyAt(-1));
+        Assert.Throws<IndexOutOfRangeException>(() => system.GetLayerKeyAt(-1));
+        Assert.Throws<IndexOutOfRangeException>(() => system.DeleteLayerKeyAt(-1));
         Assert.False(system.AddLayerKey(key));
         Assert.False(system.InsertLayerKeyAt(2, NewKey()));
         Assert.Equal(1, system.NumOfLayerKey);
