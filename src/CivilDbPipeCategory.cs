@@ -26,9 +26,9 @@ public unsafe PipeType PipeType
 	get { 
 		// Enum casts convert by number without range checks, so managed and native PipeType
 		// members must keep the same underlying values.
-		return (PipeType)DrariNia.APIPE_CCivilDbPipeCategory_pipeType_get((CCivilDbPipeCategory*)GetImpObj());}
+		return (PipeType)DrariNia.APIPE_CCivilDbPipeCategory_pipeType_get(GetImpObj());}
 	set { 
-		DrariNia.APIPE_CCivilDbPipeCategory_pipeType_set((CCivilDbPipeCategory*)GetImpObj(), (global::Pipe.PipeType)value);}
+		DrariNia.APIPE_CCivilDbPipeCategory_pipeType_set(GetImpObj(), (global::Pipe.PipeType)value);}
 	}
 
 	}

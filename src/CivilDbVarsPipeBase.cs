@@ -29,15 +29,15 @@ public unsafe JointMode RainwaterPipeJointMode
 	get { 
 		// Both joint modes convert managed and native JointMode by number without range checks, so
 		// their underlying values must match.
-		return (JointMode)DrariNia.APIPE_CCivilDbVarsPipeBase_rainwaterPipeJointMode_get((CCivilDbVarsPipeBase*)GetImpObj());}
+		return (JointMode)DrariNia.APIPE_CCivilDbVarsPipeBase_rainwaterPipeJointMode_get(GetImpObj());}
 	set { 
-		DrariNia.APIPE_CCivilDbVarsPipeBase_rainwaterPipeJointMode_set((CCivilDbVarsPipeBase*)GetImpObj(), (global::Pipe.JointMode)value);}
+		DrariNia.APIPE_CCivilDbVarsPipeBase_rainwaterPipeJointMode_set(GetImpObj(), (global::Pipe.JointMode)value);}
 	}public unsafe JointMode SewagePipeJointMode
 	{ 
 	get { 
-		return (JointMode)DrariNia.APIPE_CCivilDbVarsPipeBase_sewagePipeJointMode_get((CCivilDbVarsPipeBase*)GetImpObj());}
+		return (JointMode)DrariNia.APIPE_CCivilDbVarsPipeBase_sewagePipeJointMode_get(GetImpObj());}
 	set { 
-		DrariNia.APIPE_CCivilDbVarsPipeBase_sewagePipeJointMode_set((CCivilDbVarsPipeBase*)GetImpObj(), (global::Pipe.JointMode)value);}
+		DrariNia.APIPE_CCivilDbVarsPipeBase_sewagePipeJointMode_set(GetImpObj(), (global::Pipe.JointMode)value);}
 	}
 
 	}
