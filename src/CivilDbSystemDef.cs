@@ -33,7 +33,7 @@ namespace Welvivio.Pipe.DatabaseServices
 
                 // Only the layer key's native pointer is passed on, so a null layerKey throws
                 // NullReferenceException here before any native call.
-                var layerKeyDef = (CLayerKeyDefinition*)(((Welvivio.AutoCAD.DatabaseServices.RxObject)layerKey).UnmanagedObject.ToPointer());
+                var layerKeyDef = (CLayerKeyDefinition*)layerKey.UnmanagedObject.ToPointer();
 
                 // The bool comes straight from the native engine, and callers decide what a false
                 // result means.
@@ -47,7 +47,7 @@ namespace Welvivio.Pipe.DatabaseServices
             {
                 var p = GetImpObj();
 
-                var layerKeyDef = (CLayerKeyDefinition*)(((Welvivio.AutoCAD.DatabaseServices.RxObject)layerKey).UnmanagedObject.ToPointer());
+                var layerKeyDef = (CLayerKeyDefinition*)layerKey.UnmanagedObject.ToPointer();
 
                 return Module1.ayg(p, index, layerKeyDef);
             }
